@@ -260,9 +260,10 @@ namespace SRW_Z2_SAISEI
                 string s3 = data[2].ToString("X2");
                 string s4 = data[3].ToString("X");
                 string s5 = data[4].ToString("X");
-                // The output order is [3], [4], then the two-digit [2], which matches the
-                // positions decodegzfd reads.
-                returned_value = MyLib.ReverseHexString(MyLib.ConvertString(s2 + s1, 8, 16)) + s4 + s5 + s3;
+                // The 16-bit value is padded to four hex digits before it is byte-reversed, as
+                // decodegzfd pads. The output order is [3], [4], then the two-digit [2], which
+                // matches the positions decodegzfd reads.
+                returned_value = MyLib.ReverseHexString(MyLib.AddZero(MyLib.ConvertString(s2 + s1, 8, 16), 4)) + s4 + s5 + s3;
             }
             else
             {
