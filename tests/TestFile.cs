@@ -67,6 +67,13 @@ namespace MemEdit.Tests
             return value;
         }
 
+        public static byte[] Slice(byte[] d, long offset, int length)
+        {
+            byte[] part = new byte[length];
+            Array.Copy(d, offset, part, 0, length);
+            return part;
+        }
+
         public static string Save(byte[] d)
         {
             string path = Path.Combine(Path.GetTempPath(), "memedit-" + Guid.NewGuid() + ".bin");
