@@ -140,7 +140,6 @@ namespace SRW_Z2_SAISEI
 			// listBoxUnit
 			// 
 			this.listBoxUnit.FormattingEnabled = true;
-			this.listBoxUnit.ItemHeight = 12;
 			this.listBoxUnit.Location = new System.Drawing.Point(6, 6);
 			this.listBoxUnit.Name = "listBoxUnit";
 			this.listBoxUnit.Size = new System.Drawing.Size(200, 532);
@@ -258,7 +257,6 @@ namespace SRW_Z2_SAISEI
 			// listBoxField
 			// 
 			this.listBoxField.FormattingEnabled = true;
-			this.listBoxField.ItemHeight = 12;
 			this.listBoxField.Location = new System.Drawing.Point(6, 6);
 			this.listBoxField.Name = "listBoxField";
 			this.listBoxField.Size = new System.Drawing.Size(200, 532);
@@ -383,7 +381,6 @@ namespace SRW_Z2_SAISEI
 			// listBoxGaizao
 			// 
 			this.listBoxGaizao.FormattingEnabled = true;
-			this.listBoxGaizao.ItemHeight = 12;
 			this.listBoxGaizao.Location = new System.Drawing.Point(6, 6);
 			this.listBoxGaizao.Name = "listBoxGaizao";
 			this.listBoxGaizao.Size = new System.Drawing.Size(100, 196);
@@ -508,7 +505,6 @@ namespace SRW_Z2_SAISEI
 			// listBoxSkill
 			// 
 			this.listBoxSkill.FormattingEnabled = true;
-			this.listBoxSkill.ItemHeight = 12;
 			this.listBoxSkill.Location = new System.Drawing.Point(6, 6);
 			this.listBoxSkill.Name = "listBoxSkill";
 			this.listBoxSkill.Size = new System.Drawing.Size(200, 532);

@@ -19,6 +19,7 @@ namespace MemEdit.Tests
             Text(d, NameAt, 0x83, 0x65, 0x83, 0x58, 0x83, 0x67); // テスト, then 00 00
             Put(d, Unit2 + 8, 5000, 4);
             Text(d, Unit2 + 30, 0x01, 0x0C, 0x02, 0x03);
+            Put(d, Unit2 + 68, 7, 2);
             using (Form1 form = Open(d))
             {
                 ListBox list = Find<ListBox>(form, "listBoxUnit");
@@ -28,6 +29,7 @@ namespace MemEdit.Tests
                 TextBox name = Find<TextBox>(form, "textBoxUnitName");
                 Assert.Equal("テスト", name.Text);
                 Assert.Equal("5000", Box(form, "panelUnit", 1).Text);
+                Assert.Equal(7, Find<ImageCombo>(form, "comboBoxGmjl").SelectedIndex);
                 for (int i = 0; i < 5; i++)
                     Assert.Equal(new[] { "1", "3", "3", "0", "2" }[i], Box(form, "panelUnit", 12 + i).Text);
 
