@@ -35,9 +35,8 @@ namespace SRW_Z2_SAISEI
                 if (string.IsNullOrEmpty(tb.Text))
                     return 0;
 
-                // A digit string above uint.MaxValue, such as "99999999999", makes
-                // Convert.ToUInt32 throw OverflowException.
-                if (Convert.ToUInt32(tb.Text) > maxvalue)
+                // BigInteger takes a digit string of any length, so one above uint.MaxValue is clamped too.
+                if (System.Numerics.BigInteger.Parse(tb.Text) > maxvalue)
                 {
                     tb.Text = maxvalue.ToString();
                     return (maxvalue);

@@ -48,6 +48,15 @@ namespace MemEdit.Tests
                 Assert.Equal(255, saved[Unit2 + 36]);
                 Assert.Equal(new byte[] { 0x83, 0x4B, 0x83, 0x93, 0x81, 0x40, 0x00 }, Slice(saved, NameAt, 7));
 
+                Box(form, "panelUnit", 1).Text = "99999999999";
+                Box(form, "panelUnit", 18).Text = "1234567890123456789012345";
+                Click(form, "buttonSaveUnit");
+                Assert.Equal("4294967295", Box(form, "panelUnit", 1).Text);
+                Assert.Equal("255", Box(form, "panelUnit", 18).Text);
+                saved = Bytes();
+                Assert.Equal(4294967295, Get(saved, Unit2 + 8, 4));
+                Assert.Equal(255, saved[Unit2 + 36]);
+
                 list.SelectedIndex = 3;
                 list.SelectedIndex = 2;
                 for (int i = 0; i < 5; i++)
