@@ -22,7 +22,8 @@ namespace SRW_Z2_SAISEI
 
         /// <summary>
         /// These are the byte lengths of the texts as found by ReadSkillLearn, and SaveSkillLearn
-        /// pads up to them. On a new object they are 0, so nothing is padded.
+        /// writes at most them and pads up to them. On a new object they are 0, so no text is
+        /// written.
         /// </summary>
         public int 技能名称长度;
         public int 技能说明1长度;
@@ -106,7 +107,7 @@ namespace SRW_Z2_SAISEI
                 // changing a pointer moves where the text is written.
                 Int64 offset1 = Convert.ToInt64(uselib.ReverseHexString(this.技能名称指针), 16) - 0x8803FAC;
                 Byte[] b1 = uselib.SJSCode(this.技能名称);
-                uselib.WriteBytes(fs, offset1, b1, b1.Length);
+                uselib.WriteBytes(fs, offset1, b1, Math.Min(b1.Length, this.技能名称长度));
                 // Shorter text is padded with two-byte "8140" pairs up to the length read, so a
                 // 10-byte slot holding a 6-byte name gets two pairs. An odd gap leaves its last
                 // byte unchanged.
@@ -128,7 +129,7 @@ namespace SRW_Z2_SAISEI
                 uselib.WriteString(fs, offset + 24, this.技能说明指针1, 4);
                 Int64 offset2 = Convert.ToInt64(uselib.ReverseHexString(this.技能说明指针1), 16) - 0x8803FAC;
                 Byte[] b2 = uselib.SJSCode(this.技能说明1);
-                uselib.WriteBytes(fs, offset2, b2, b2.Length);
+                uselib.WriteBytes(fs, offset2, b2, Math.Min(b2.Length, this.技能说明1长度));
                 if (b2.Length < this.技能说明1长度)
                 {
                     uselib.WriteLongString(fs, offset2 + b2.Length, "8140", (this.技能说明1长度 - b2.Length) / 2);
@@ -137,7 +138,7 @@ namespace SRW_Z2_SAISEI
                 uselib.WriteString(fs, offset + 28, this.技能说明指针2, 4);
                 Int64 offset3 = Convert.ToInt64(uselib.ReverseHexString(this.技能说明指针2), 16) - 0x8803FAC;
                 Byte[] b3 = uselib.SJSCode(this.技能说明2);
-                uselib.WriteBytes(fs, offset3, b3, b3.Length);
+                uselib.WriteBytes(fs, offset3, b3, Math.Min(b3.Length, this.技能说明2长度));
                 if (b3.Length < this.技能说明2长度)
                 {
                     uselib.WriteLongString(fs, offset3 + b3.Length, "8140", (this.技能说明2长度 - b3.Length) / 2);

@@ -258,7 +258,7 @@ namespace SRW_Z2_SAISEI
         /// <param name="EventName">指定的checkchanged事件</param> 
         public void AddRadioButtonCheckedChanged(RadioButton[] rbarray, EventHandler EventName)
         {
-            for (int i = 0; i < (rbarray.Length - 1); i++)
+            for (int i = 0; i < rbarray.Length; i++)
             {
                 rbarray[i].CheckedChanged += new EventHandler(EventName);
             }

@@ -58,6 +58,12 @@ namespace MemEdit.Tests
                 saved = Bytes();
                 Assert.Equal(new byte[] { 7, 60, 70, 0xEE, 51, 61, 71, 0xEE }, Slice(saved, 4499924, 8));
                 Assert.Equal(0xEE, saved[4499924 + 35]);
+
+                // With no button checked, only 螺旋力's own CheckedChanged can show its table.
+                Find<RadioButton>(form, "radioButton3").Checked = false;
+                Cell(form, 8, 2).Text = "";
+                Find<RadioButton>(form, "radioButton3").Checked = true;
+                Assert.Equal("78", Cell(form, 8, 2).Text);
             }
         }
 
@@ -101,6 +107,16 @@ namespace MemEdit.Tests
                 Assert.Equal(7, Get(saved, skill2 + 6, 2));
                 Assert.Equal(65535, Get(saved, skill2 + 22, 2));
                 Assert.Equal(2, Get(saved, skill2 + 4, 2));
+
+                // Longer texts stop at the length read, before the terminator.
+                Find<TextBox>(form, "textBoxSkillName").Text = "ABCDEFGH";
+                Find<TextBox>(form, "textBoxSkillInfo1").Text = "説明文";
+                Find<TextBox>(form, "textBoxSkillInfo2").Text = "ABCDEFGH";
+                Click(form, "buttonSaveSkill");
+                saved = Bytes();
+                Assert.Equal(new byte[] { 0x41, 0x42, 0x43, 0x44, 0x45, 0x46, 0, 0 }, Slice(saved, 4943000, 8));
+                Assert.Equal(new byte[] { 0x90, 0xE0, 0x96, 0xBE, 0, 0 }, Slice(saved, 4943100, 6));
+                Assert.Equal(new byte[] { 0x41, 0x42, 0x43, 0x44, 0, 0 }, Slice(saved, 4943200, 6));
             }
         }
     }
