@@ -23,12 +23,12 @@ namespace SRW_Z2_SAISEI
             if (!string.IsNullOrEmpty(tb.Text))
             {
                 string str = tb.Text.ToString();
-                string p_num = "^\\d+$";
+                string p_num = "^[0-9]+$";
                 if (!System.Text.RegularExpressions.Regex.IsMatch(str, p_num))        //输入的文本非数值
                 {
-                    // Non-digits are stripped, not rejected, so "1a2" becomes "12". Writing Text
-                    // here raises TextChanged again on the same box.
-                    tb.Text = System.Text.RegularExpressions.Regex.Replace(tb.Text, "[^\\d]", "");      //输入的文本处理成数值      
+                    // Non-digits, full-width ones too, are stripped, not rejected, so "1a2" becomes
+                    // "12". Writing Text here raises TextChanged again on the same box.
+                    tb.Text = System.Text.RegularExpressions.Regex.Replace(tb.Text, "[^0-9]", "");      //输入的文本处理成数值      
                 }
                 // An empty box, or one holding only non-digits, returns 0 even when minvalue is
                 // higher.

@@ -50,11 +50,14 @@ namespace MemEdit.Tests
 
                 Box(form, "panelUnit", 1).Text = "99999999999";
                 Box(form, "panelUnit", 18).Text = "1234567890123456789012345";
+                Box(form, "panelUnit", 2).Text = "1２3"; // a full-width digit is dropped like a letter
                 Click(form, "buttonSaveUnit");
                 Assert.Equal("4294967295", Box(form, "panelUnit", 1).Text);
+                Assert.Equal("13", Box(form, "panelUnit", 2).Text);
                 Assert.Equal("255", Box(form, "panelUnit", 18).Text);
                 saved = Bytes();
                 Assert.Equal(4294967295, Get(saved, Unit2 + 8, 4));
+                Assert.Equal(13, Get(saved, Unit2 + 12, 2));
                 Assert.Equal(255, saved[Unit2 + 36]);
 
                 list.SelectedIndex = 3;
