@@ -40,30 +40,30 @@ namespace SRW_Z2_SAISEI
             using (FileStream fs = new FileStream(str, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 le = new Gaizao();
-                // ls is passed unchanged to every read here and every write in SaveGaizao, which
+                // little is passed unchanged to every read here and every write in SaveGaizao, which
                 // keeps the same byte order.
-                Boolean ls = true;
+                Boolean little = true;
                 // There are three back-to-back tables of five rows, 300 bytes each. A row holds 15
                 // four-byte entries, which gives the row stride of 60, and the level picks the
                 // column. For level 3, the HP cost is at 0x44C328 and the EN cost at 0x44C364.
                 Int64 offset = 0x44C31C + LVindex * 4;
                 Int64 offset1 = 0x44C448 + LVindex * 4;
                 Int64 offset2 = 0x44C574 + LVindex * 4;
-                le.HP改造费用 = uselib.ReadUint32(fs, offset, ls);
-                le.EN改造费用 = uselib.ReadUint32(fs, offset + 60, ls);
-                le.照准值改造费用 = uselib.ReadUint32(fs, offset + 60 * 2, ls);
-                le.运动性改造费用 = uselib.ReadUint32(fs, offset + 60 * 3, ls);
-                le.装甲改造费用 = uselib.ReadUint32(fs, offset + 60 * 4, ls);
-                le.类型1改造费用 = uselib.ReadUint32(fs, offset1, ls);
-                le.类型2改造费用 = uselib.ReadUint32(fs, offset1 + 60, ls);
-                le.类型3改造费用 = uselib.ReadUint32(fs, offset1 + 60 * 2, ls);
-                le.类型4改造费用 = uselib.ReadUint32(fs, offset1 + 60 * 3, ls);
-                le.类型5改造费用 = uselib.ReadUint32(fs, offset1 + 60 * 4, ls);
-                le.类型1改造幅度 = uselib.ReadUint32(fs, offset2, ls);
-                le.类型2改造幅度 = uselib.ReadUint32(fs, offset2 + 60, ls);
-                le.类型3改造幅度 = uselib.ReadUint32(fs, offset2 + 60 * 2, ls);
-                le.类型4改造幅度 = uselib.ReadUint32(fs, offset2 + 60 * 3, ls);
-                le.类型5改造幅度 = uselib.ReadUint32(fs, offset2 + 60 * 4, ls);
+                le.HP改造费用 = uselib.ReadUint32(fs, offset, little);
+                le.EN改造费用 = uselib.ReadUint32(fs, offset + 60, little);
+                le.照准值改造费用 = uselib.ReadUint32(fs, offset + 60 * 2, little);
+                le.运动性改造费用 = uselib.ReadUint32(fs, offset + 60 * 3, little);
+                le.装甲改造费用 = uselib.ReadUint32(fs, offset + 60 * 4, little);
+                le.类型1改造费用 = uselib.ReadUint32(fs, offset1, little);
+                le.类型2改造费用 = uselib.ReadUint32(fs, offset1 + 60, little);
+                le.类型3改造费用 = uselib.ReadUint32(fs, offset1 + 60 * 2, little);
+                le.类型4改造费用 = uselib.ReadUint32(fs, offset1 + 60 * 3, little);
+                le.类型5改造费用 = uselib.ReadUint32(fs, offset1 + 60 * 4, little);
+                le.类型1改造幅度 = uselib.ReadUint32(fs, offset2, little);
+                le.类型2改造幅度 = uselib.ReadUint32(fs, offset2 + 60, little);
+                le.类型3改造幅度 = uselib.ReadUint32(fs, offset2 + 60 * 2, little);
+                le.类型4改造幅度 = uselib.ReadUint32(fs, offset2 + 60 * 3, little);
+                le.类型5改造幅度 = uselib.ReadUint32(fs, offset2 + 60 * 4, little);
 
                 fs.Close();
             }
@@ -83,27 +83,27 @@ namespace SRW_Z2_SAISEI
             // truncating.
             using (FileStream fs = new FileStream(str, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                Boolean ls = true;
+                Boolean little = true;
                 // These offsets must match ReadGaizao exactly, or a saved value lands in another
                 // row or level.
                 Int64 offset = 0x44C31C + LVindex * 4;
                 Int64 offset1 = 0x44C448 + LVindex * 4;
                 Int64 offset2 = 0x44C574 + LVindex * 4;
-                uselib.WriteDec(fs, offset, this.HP改造费用, 4, ls);
-                uselib.WriteDec(fs, offset + 60, this.EN改造费用, 4, ls);
-                uselib.WriteDec(fs, offset + 60 * 2, this.照准值改造费用, 4, ls);
-                uselib.WriteDec(fs, offset + 60 * 3, this.运动性改造费用, 4, ls);
-                uselib.WriteDec(fs, offset + 60 * 4, this.装甲改造费用, 4, ls);
-                uselib.WriteDec(fs, offset1, this.类型1改造费用, 4, ls);
-                uselib.WriteDec(fs, offset1 + 60, this.类型2改造费用, 4, ls);
-                uselib.WriteDec(fs, offset1 + 60 * 2, this.类型3改造费用, 4, ls);
-                uselib.WriteDec(fs, offset1 + 60 * 3, this.类型4改造费用, 4, ls);
-                uselib.WriteDec(fs, offset1 + 60 * 4, this.类型5改造费用, 4, ls);
-                uselib.WriteDec(fs, offset2, this.类型1改造幅度, 4, ls);
-                uselib.WriteDec(fs, offset2 + 60, this.类型2改造幅度, 4, ls);
-                uselib.WriteDec(fs, offset2 + 60 * 2, this.类型3改造幅度, 4, ls);
-                uselib.WriteDec(fs, offset2 + 60 * 3, this.类型4改造幅度, 4, ls);
-                uselib.WriteDec(fs, offset2 + 60 * 4, this.类型5改造幅度, 4, ls);
+                uselib.WriteDec(fs, offset, this.HP改造费用, 4, little);
+                uselib.WriteDec(fs, offset + 60, this.EN改造费用, 4, little);
+                uselib.WriteDec(fs, offset + 60 * 2, this.照准值改造费用, 4, little);
+                uselib.WriteDec(fs, offset + 60 * 3, this.运动性改造费用, 4, little);
+                uselib.WriteDec(fs, offset + 60 * 4, this.装甲改造费用, 4, little);
+                uselib.WriteDec(fs, offset1, this.类型1改造费用, 4, little);
+                uselib.WriteDec(fs, offset1 + 60, this.类型2改造费用, 4, little);
+                uselib.WriteDec(fs, offset1 + 60 * 2, this.类型3改造费用, 4, little);
+                uselib.WriteDec(fs, offset1 + 60 * 3, this.类型4改造费用, 4, little);
+                uselib.WriteDec(fs, offset1 + 60 * 4, this.类型5改造费用, 4, little);
+                uselib.WriteDec(fs, offset2, this.类型1改造幅度, 4, little);
+                uselib.WriteDec(fs, offset2 + 60, this.类型2改造幅度, 4, little);
+                uselib.WriteDec(fs, offset2 + 60 * 2, this.类型3改造幅度, 4, little);
+                uselib.WriteDec(fs, offset2 + 60 * 3, this.类型4改造幅度, 4, little);
+                uselib.WriteDec(fs, offset2 + 60 * 4, this.类型5改造幅度, 4, little);
 
                 fs.Close();
             }
@@ -119,23 +119,23 @@ namespace SRW_Z2_SAISEI
             String str = Form1.mem1_filepath;
             using (FileStream fs = new FileStream(str, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                Boolean ls = true;
+                Boolean little = true;
                 // 15 matches the 0 to 14 range that ReadGaizao and SaveGaizao accept.
                 for (int LVindex = 0; LVindex < 15; LVindex++)
                 {
                     Int64 offset = 0x44C31C + LVindex * 4;
                     Int64 offset1 = 0x44C448 + LVindex * 4;
                     // Each 1 is written as a full 4-byte value, matching the 4-byte reads.
-                    uselib.WriteDec(fs, offset, 1, 4, ls);
-                    uselib.WriteDec(fs, offset + 60, 1, 4, ls);
-                    uselib.WriteDec(fs, offset + 60 * 2, 1, 4, ls);
-                    uselib.WriteDec(fs, offset + 60 * 3, 1, 4, ls);
-                    uselib.WriteDec(fs, offset + 60 * 4, 1, 4, ls);
-                    uselib.WriteDec(fs, offset1, 1, 4, ls);
-                    uselib.WriteDec(fs, offset1 + 60, 1, 4, ls);
-                    uselib.WriteDec(fs, offset1 + 60 * 2, 1, 4, ls);
-                    uselib.WriteDec(fs, offset1 + 60 * 3, 1, 4, ls);
-                    uselib.WriteDec(fs, offset1 + 60 * 4, 1, 4, ls);
+                    uselib.WriteDec(fs, offset, 1, 4, little);
+                    uselib.WriteDec(fs, offset + 60, 1, 4, little);
+                    uselib.WriteDec(fs, offset + 60 * 2, 1, 4, little);
+                    uselib.WriteDec(fs, offset + 60 * 3, 1, 4, little);
+                    uselib.WriteDec(fs, offset + 60 * 4, 1, 4, little);
+                    uselib.WriteDec(fs, offset1, 1, 4, little);
+                    uselib.WriteDec(fs, offset1 + 60, 1, 4, little);
+                    uselib.WriteDec(fs, offset1 + 60 * 2, 1, 4, little);
+                    uselib.WriteDec(fs, offset1 + 60 * 3, 1, 4, little);
+                    uselib.WriteDec(fs, offset1 + 60 * 4, 1, 4, little);
                 }
                 fs.Close();
             }

@@ -126,8 +126,8 @@ namespace SRW_Z2_SAISEI
             //バイナリファイルを開く
             using (var fs = new FileStream(gpath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                //負の値は0にする
-                bool blnZero = true;
+                //下位バイトが先
+                bool little = true;
 
                 switch ((typeibyte)SkillIndex)
                 {
@@ -143,7 +143,7 @@ namespace SRW_Z2_SAISEI
                                     //マップ保存はスルー
                                     mAdressStock++;
                                 }
-                                mLib.WriteDec(fs, mAdressStock + i, this.ニュータイプ补正值[i], 1, blnZero);
+                                mLib.WriteDec(fs, mAdressStock + i, this.ニュータイプ补正值[i], 1, little);
                             }
                             break;
                         }
@@ -152,7 +152,7 @@ namespace SRW_Z2_SAISEI
                             Int64 mAdressStock = 4499862;
                             for (byte i = 0; i < this.超能力补正值.Length; i++)
                             {
-                                mLib.WriteDec(fs, mAdressStock + i, this.超能力补正值[i], 1, blnZero);
+                                mLib.WriteDec(fs, mAdressStock + i, this.超能力补正值[i], 1, little);
                             }
                             break;
                         }
@@ -161,10 +161,10 @@ namespace SRW_Z2_SAISEI
                             Int64 mAdressStock = 4499884;
                             for (byte i = 0; i < this.オーバーセンス补正值1.Length; i++)
                             {
-                                mLib.WriteDec(fs, mAdressStock + (i * 4), this.オーバーセンス补正值1[i], 1, blnZero);
-                                mLib.WriteDec(fs, mAdressStock +1 + (i * 4), this.オーバーセンス补正值2[i], 1, blnZero);
+                                mLib.WriteDec(fs, mAdressStock + (i * 4), this.オーバーセンス补正值1[i], 1, little);
+                                mLib.WriteDec(fs, mAdressStock +1 + (i * 4), this.オーバーセンス补正值2[i], 1, little);
                                 // Width 2 matches the UInt16 field read at this offset.
-                                mLib.WriteDec(fs, mAdressStock +2 + (i * 4), this.オーバーセンス补正值3[i], 2, blnZero);
+                                mLib.WriteDec(fs, mAdressStock +2 + (i * 4), this.オーバーセンス补正值3[i], 2, little);
                             }
                             break;
                         }
@@ -173,10 +173,10 @@ namespace SRW_Z2_SAISEI
                             Int64 mAdressStock = 4499924;
                             for (byte i = 0; i < this.螺旋力补正值1.Length; i++)
                             {
-                                mLib.WriteDec(fs, mAdressStock + (i * 4), this.螺旋力补正值1[i], 1, blnZero);
-                                mLib.WriteDec(fs, mAdressStock +1 + (i * 4), this.螺旋力补正值2[i], 1, blnZero);
+                                mLib.WriteDec(fs, mAdressStock + (i * 4), this.螺旋力补正值1[i], 1, little);
+                                mLib.WriteDec(fs, mAdressStock +1 + (i * 4), this.螺旋力补正值2[i], 1, little);
                                 // The fourth byte of each record is not written.
-                                mLib.WriteDec(fs, mAdressStock +2 + (i * 4), this.螺旋力补正值3[i], 1, blnZero);
+                                mLib.WriteDec(fs, mAdressStock +2 + (i * 4), this.螺旋力补正值3[i], 1, little);
                             }
                             break;
                         }

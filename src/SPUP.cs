@@ -35,12 +35,12 @@ namespace SRW_Z2_SAISEI
             String str = Form1.mem1_filepath;
             using (FileStream fs = new FileStream(str, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                Boolean ls = true;
+                Boolean little = true;
 
                 for (int i = 0; i < this.SP上升量.Length; i++)
                 {
                     // Each value is written as a single byte, matching the single-byte read.
-                    uselib.WriteDec(fs, 0x44A7BD + i, this.SP上升量[i], 1, ls);
+                    uselib.WriteDec(fs, 0x44A7BD + i, this.SP上升量[i], 1, little);
                 }
 
                 fs.Close();

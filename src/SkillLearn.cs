@@ -43,7 +43,7 @@ namespace SRW_Z2_SAISEI
             using (FileStream fs = new FileStream(str, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 sl = new SkillLearn();
-                Boolean ls = true;
+                Boolean little = true;
                 // Record layout: name pointer at +0, type at +4, nine 2-byte costs at +6 to +22,
                 // and description pointers at +24 and +28. Index 2 starts at 0x341F14 + 64 =
                 // 0x341F54.
@@ -58,18 +58,18 @@ namespace SRW_Z2_SAISEI
                 sl.技能名称长度 = uselib.GetTextLength(fs, offset1, 32, "00");
                 sl.技能名称 = uselib.SJSString(uselib.ReadBytes(fs, offset1, sl.技能名称长度));
 
-                // ls is true for every read and every write, so each value round-trips in the same
+                // little is true for every read and every write, so each value round-trips in the same
                 // byte order.
-                sl.养成类型 = uselib.ReadUint16(fs, offset + 4, ls);
-                sl.消耗PP1 = uselib.ReadUint16(fs, offset + 6, ls);
-                sl.消耗PP2 = uselib.ReadUint16(fs, offset + 8, ls);
-                sl.消耗PP3 = uselib.ReadUint16(fs, offset + 10, ls);
-                sl.消耗PP4 = uselib.ReadUint16(fs, offset + 12, ls);
-                sl.消耗PP5 = uselib.ReadUint16(fs, offset + 14, ls);
-                sl.消耗PP6 = uselib.ReadUint16(fs, offset + 16, ls);
-                sl.消耗PP7 = uselib.ReadUint16(fs, offset + 18, ls);
-                sl.消耗PP8 = uselib.ReadUint16(fs, offset + 20, ls);
-                sl.消耗PP9 = uselib.ReadUint16(fs, offset + 22, ls);
+                sl.养成类型 = uselib.ReadUint16(fs, offset + 4, little);
+                sl.消耗PP1 = uselib.ReadUint16(fs, offset + 6, little);
+                sl.消耗PP2 = uselib.ReadUint16(fs, offset + 8, little);
+                sl.消耗PP3 = uselib.ReadUint16(fs, offset + 10, little);
+                sl.消耗PP4 = uselib.ReadUint16(fs, offset + 12, little);
+                sl.消耗PP5 = uselib.ReadUint16(fs, offset + 14, little);
+                sl.消耗PP6 = uselib.ReadUint16(fs, offset + 16, little);
+                sl.消耗PP7 = uselib.ReadUint16(fs, offset + 18, little);
+                sl.消耗PP8 = uselib.ReadUint16(fs, offset + 20, little);
+                sl.消耗PP9 = uselib.ReadUint16(fs, offset + 22, little);
 
                 sl.技能说明指针1 = uselib.ReadString(fs, offset + 24, 4);
                 Int64 offset2 = uselib.ReturnPointerOffset(fs, offset + 24, 0x8803FAC);
@@ -100,7 +100,7 @@ namespace SRW_Z2_SAISEI
             // the file must already exist.
             using (FileStream fs = new FileStream(str, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                Boolean ls = true;
+                Boolean little = true;
                 Int64 offset = SkillIndex * 32 + 0x341F14;
                 uselib.WriteString(fs, offset, this.技能名称指针, 4);
                 // The pointer is written first and the text then goes wherever it points, so
@@ -115,16 +115,16 @@ namespace SRW_Z2_SAISEI
                 {
                     uselib.WriteLongString(fs, offset1 + b1.Length, "8140", (this.技能名称长度 - b1.Length) / 2);
                 }
-                uselib.WriteDec(fs, offset + 4, this.养成类型, 2, ls);
-                uselib.WriteDec(fs, offset + 6, this.消耗PP1, 2, ls);
-                uselib.WriteDec(fs, offset + 8, this.消耗PP2, 2, ls);
-                uselib.WriteDec(fs, offset + 10, this.消耗PP3, 2, ls);
-                uselib.WriteDec(fs, offset + 12, this.消耗PP4, 2, ls);
-                uselib.WriteDec(fs, offset + 14, this.消耗PP5, 2, ls);
-                uselib.WriteDec(fs, offset + 16, this.消耗PP6, 2, ls);
-                uselib.WriteDec(fs, offset + 18, this.消耗PP7, 2, ls);
-                uselib.WriteDec(fs, offset + 20, this.消耗PP8, 2, ls);
-                uselib.WriteDec(fs, offset + 22, this.消耗PP9, 2, ls);
+                uselib.WriteDec(fs, offset + 4, this.养成类型, 2, little);
+                uselib.WriteDec(fs, offset + 6, this.消耗PP1, 2, little);
+                uselib.WriteDec(fs, offset + 8, this.消耗PP2, 2, little);
+                uselib.WriteDec(fs, offset + 10, this.消耗PP3, 2, little);
+                uselib.WriteDec(fs, offset + 12, this.消耗PP4, 2, little);
+                uselib.WriteDec(fs, offset + 14, this.消耗PP5, 2, little);
+                uselib.WriteDec(fs, offset + 16, this.消耗PP6, 2, little);
+                uselib.WriteDec(fs, offset + 18, this.消耗PP7, 2, little);
+                uselib.WriteDec(fs, offset + 20, this.消耗PP8, 2, little);
+                uselib.WriteDec(fs, offset + 22, this.消耗PP9, 2, little);
 
                 uselib.WriteString(fs, offset + 24, this.技能说明指针1, 4);
                 Int64 offset2 = Convert.ToInt64(uselib.ReverseHexString(this.技能说明指针1), 16) - 0x8803FAC;

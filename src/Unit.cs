@@ -67,9 +67,9 @@ namespace SRW_Z2_SAISEI
                 long BasePtclUnit = UnitIndex * 72 + 4612772; //机体NP序号为SRW z2s里74,785,786的指针基地内存位置
                 long BaseWeaponPtclUnit = UnitIndex * 8 + 4901660;   //搜寻机体装备武器首位置指针
 
-                bool IsBigEndian = true;
+                bool little = true;
 
-                MyReadUnit.机体代码 = MyLib.ReadUint16(RIf1, BasePtclUnit, IsBigEndian);
+                MyReadUnit.机体代码 = MyLib.ReadUint16(RIf1, BasePtclUnit, little);
                 MyReadUnit.机体名称指针 = MyLib.ReadString(RIf1, BasePtclUnit + 4, 4);
                 // The name pointer at +4 holds an address, not a file offset. Subtracting
                 // 0x08803FAC maps it into the file, the same conversion SaveUnit does by hand.
@@ -78,17 +78,17 @@ namespace SRW_Z2_SAISEI
                 MyReadUnit.机体名称长度 = MyLib.GetTextLength(RIf1, Pointer, 32, "0000");
                 MyReadUnit.机体名称 = MyLib.SJSString(MyLib.ReadBytes(RIf1, Pointer, MyReadUnit.机体名称长度));
 
-                MyReadUnit.HP = MyLib.ReadUint32(RIf1, BasePtclUnit + 8, IsBigEndian);
-                MyReadUnit.EN = MyLib.ReadUint16(RIf1, BasePtclUnit + 12, IsBigEndian);
-                MyReadUnit.照准值 = MyLib.ReadUint16(RIf1, BasePtclUnit + 14, IsBigEndian);
-                MyReadUnit.运动性 = MyLib.ReadUint16(RIf1, BasePtclUnit + 16, IsBigEndian);
-                MyReadUnit.装甲 = MyLib.ReadUint16(RIf1, BasePtclUnit + 18, IsBigEndian);
+                MyReadUnit.HP = MyLib.ReadUint32(RIf1, BasePtclUnit + 8, little);
+                MyReadUnit.EN = MyLib.ReadUint16(RIf1, BasePtclUnit + 12, little);
+                MyReadUnit.照准值 = MyLib.ReadUint16(RIf1, BasePtclUnit + 14, little);
+                MyReadUnit.运动性 = MyLib.ReadUint16(RIf1, BasePtclUnit + 16, little);
+                MyReadUnit.装甲 = MyLib.ReadUint16(RIf1, BasePtclUnit + 18, little);
                 MyReadUnit.move = MyLib.ReadByte(RIf1, BasePtclUnit + 20);
                 MyReadUnit.size = MyLib.ReadByte(RIf1, BasePtclUnit + 21);
-                MyReadUnit.修理费 = MyLib.ReadUint16(RIf1, BasePtclUnit + 22, IsBigEndian);
-                MyReadUnit.击破费 = MyLib.ReadUint16(RIf1, BasePtclUnit + 24, IsBigEndian);
-                MyReadUnit.EXP = MyLib.ReadUint16(RIf1, BasePtclUnit + 26, IsBigEndian);
-                MyReadUnit.PP = MyLib.ReadUint16(RIf1, BasePtclUnit + 28, IsBigEndian);
+                MyReadUnit.修理费 = MyLib.ReadUint16(RIf1, BasePtclUnit + 22, little);
+                MyReadUnit.击破费 = MyLib.ReadUint16(RIf1, BasePtclUnit + 24, little);
+                MyReadUnit.EXP = MyLib.ReadUint16(RIf1, BasePtclUnit + 26, little);
+                MyReadUnit.PP = MyLib.ReadUint16(RIf1, BasePtclUnit + 28, little);
                 // 改造幅度 takes bytes +30..+33 as a 4-byte string. Bytes +34, +49..+61 and +63..+67
                 // are neither read nor written, so saving leaves them as they are.
                 MyReadUnit.改造幅度 = MyLib.ReadString(RIf1, BasePtclUnit + 30, 4);
@@ -110,7 +110,7 @@ namespace SRW_Z2_SAISEI
 
                 MyReadUnit.机体图像方向 = MyLib.ReadByte(RIf1, BasePtclUnit + 62);
 
-                MyReadUnit.改满奖励 = MyLib.ReadUint16(RIf1, BasePtclUnit + 68, IsBigEndian);
+                MyReadUnit.改满奖励 = MyLib.ReadUint16(RIf1, BasePtclUnit + 68, little);
                 MyReadUnit.机体图像 = MyLib.ReadString(RIf1, BasePtclUnit + 70, 2);
 
                 MyReadUnit.武器数量 = MyLib.ReadByte(RIf1, BaseWeaponPtclUnit);
@@ -127,7 +127,7 @@ namespace SRW_Z2_SAISEI
                 ushort returned_value;
                 do
                 {
-                    returned_value = MyLib.ReadUint16(RIf1, PointerWP + (MyReadUnit.Weaponnum_MAX + 1) * 44 - 4, IsBigEndian);
+                    returned_value = MyLib.ReadUint16(RIf1, PointerWP + (MyReadUnit.Weaponnum_MAX + 1) * 44 - 4, little);
                     MyReadUnit.Weaponnum_MAX++;
                 } while (returned_value < 255);
 
@@ -153,12 +153,12 @@ namespace SRW_Z2_SAISEI
             // truncated and only the listed bytes change.
             using (FileStream SUWf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                bool IsBigEndian = true;
+                bool little = true;
 
                 long BasePtclUnit = UnitIndex * 72 + 4612772; //机体NP序号为SRW z2s里74,785,786的指针基地内存位置
                 long BaseWeaponPtclUnit = UnitIndex * 8 + 4901660;   //搜寻机体装备武器首位置指针
 
-                MyLib.WriteDec(SUWf1, BasePtclUnit, 机体代码, 2, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BasePtclUnit, 机体代码, 2, little);
                 MyLib.WriteString(SUWf1, BasePtclUnit + 4, 机体名称指针, 4);
                 // This is the same address-to-offset mapping as ReadUnit. The stored pointer
                 // string is byte-reversed, parsed as hex, and then 0x08803FAC is subtracted.
@@ -168,42 +168,42 @@ namespace SRW_Z2_SAISEI
                 // "8140" as the fill pattern.
                 MyLib.WriteBytesString(SUWf1, Pointer, SJSCode, "8140", 机体名称长度);
 
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 8, HP, 4, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 12, EN, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 14, 照准值, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 16, 运动性, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 18, 装甲, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 20, move, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 21, size, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 22, 修理费, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 24, 击破费, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 26, EXP, 2, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 28, PP, 2, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 8, HP, 4, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 12, EN, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 14, 照准值, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 16, 运动性, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 18, 装甲, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 20, move, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 21, size, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 22, 修理费, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 24, 击破费, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 26, EXP, 2, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 28, PP, 2, little);
                 MyLib.WriteString(SUWf1, BasePtclUnit + 30, 改造幅度, 4);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 35, 强化芯片数, 1, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 35, 强化芯片数, 1, little);
 
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 36, 移动类型, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 37, 地型适应1, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 38, 地型适应2, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 39, 地型适应3, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 40, 地型适应4, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 41, 机体技能1, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 42, 机体技能2, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 43, 机体技能3, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 44, 机体技能4, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 45, 机体技能5, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 46, 机体技能6, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 47, 机体技能7, 1, IsBigEndian);
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 48, 敌我判定, 1, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 36, 移动类型, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 37, 地型适应1, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 38, 地型适应2, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 39, 地型适应3, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 40, 地型适应4, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 41, 机体技能1, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 42, 机体技能2, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 43, 机体技能3, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 44, 机体技能4, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 45, 机体技能5, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 46, 机体技能6, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 47, 机体技能7, 1, little);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 48, 敌我判定, 1, little);
 
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 62, 机体图像方向, 1, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 62, 机体图像方向, 1, little);
 
-                MyLib.WriteDec(SUWf1, BasePtclUnit + 68, 改满奖励, 2, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BasePtclUnit + 68, 改满奖励, 2, little);
                 MyLib.WriteString(SUWf1, BasePtclUnit + 70, 机体图像, 2);
 
                 // Only the weapon count and list pointer are stored; the 44-byte weapon entries
                 // themselves are not written here.
-                MyLib.WriteDec(SUWf1, BaseWeaponPtclUnit, 武器数量, 1, IsBigEndian);
+                MyLib.WriteDec(SUWf1, BaseWeaponPtclUnit, 武器数量, 1, little);
                 MyLib.WriteString(SUWf1, BaseWeaponPtclUnit + 4, 武器首地址指针, 4);
 
                 SUWf1.Close();
@@ -305,11 +305,11 @@ namespace SRW_Z2_SAISEI
 
             using (FileStream SUIf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
-                bool IsBigEndian = true;
+                bool little = true;
 
                 long BasePtcl791 = (long)(GmjlPointer + 1979716);
 
-                MyLib.WriteDec(SUIf1, BasePtcl791, gmjlcode, 1, IsBigEndian);
+                MyLib.WriteDec(SUIf1, BasePtcl791, gmjlcode, 1, little);
                 SUIf1.Close();
             }
         }
@@ -329,10 +329,10 @@ namespace SRW_Z2_SAISEI
 
             using (FileStream RIf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
-                bool IsBigEndian = true;
+                bool little = true;
 
                 for (int i = 0; i < 778; i++)
-                    MyLib.WriteDec(RIf1, Index4[i], 4u, 1, IsBigEndian);
+                    MyLib.WriteDec(RIf1, Index4[i], 4u, 1, little);
                 RIf1.Close();
             }
         }
