@@ -273,7 +273,7 @@ namespace SRW_Z2_SAISEI
             return returned_value;
         }
 
-        public byte ReadGmjl(int GmjlPointer)
+        public byte ReadGmjl(int GmjlIndex)
         {
             Lib MyLib = new Lib();
             byte returned_value;
@@ -281,12 +281,12 @@ namespace SRW_Z2_SAISEI
 
             // Indexes outside 0..394 fall back to entry 0. Each entry is one byte, so entry 10 is
             // at 1979716 + 10 = 1979726.
-            if (GmjlPointer < 0 || GmjlPointer > 394)
-                GmjlPointer = 0;
+            if (GmjlIndex < 0 || GmjlIndex > 394)
+                GmjlIndex = 0;
 
             using (FileStream RIf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                long BasePtcl791 = (long)(GmjlPointer + 1979716);
+                long BasePtcl791 = GmjlIndex + 1979716;
 
                 returned_value = MyLib.ReadByte(RIf1, BasePtcl791);
                 RIf1.Close();
@@ -294,20 +294,20 @@ namespace SRW_Z2_SAISEI
             return returned_value;
         }
 
-        public void SaveGmjl(int GmjlPointer, byte gmjlcode)
+        public void SaveGmjl(int GmjlIndex, byte gmjlcode)
         {
             Lib MyLib = new Lib();
             string mem1_filepath = Form1.mem1_filepath;
 
             // This uses the same range rule and offset as ReadGmjl and writes exactly one byte.
-            if (GmjlPointer < 0 || GmjlPointer > 394)
-                GmjlPointer = 0;
+            if (GmjlIndex < 0 || GmjlIndex > 394)
+                GmjlIndex = 0;
 
             using (FileStream SUIf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
                 bool little = true;
 
-                long BasePtcl791 = (long)(GmjlPointer + 1979716);
+                long BasePtcl791 = GmjlIndex + 1979716;
 
                 MyLib.WriteDec(SUIf1, BasePtcl791, gmjlcode, 1, little);
                 SUIf1.Close();
@@ -327,13 +327,13 @@ namespace SRW_Z2_SAISEI
             for (int i = 0; i < 778; i++)
                 Index4[i] = 4612807 + i * 72;
 
-            using (FileStream RIf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+            using (FileStream SUWf1 = new FileStream(mem1_filepath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
             {
                 bool little = true;
 
                 for (int i = 0; i < 778; i++)
-                    MyLib.WriteDec(RIf1, Index4[i], 4u, 1, little);
-                RIf1.Close();
+                    MyLib.WriteDec(SUWf1, Index4[i], 4u, 1, little);
+                SUWf1.Close();
             }
         }
 

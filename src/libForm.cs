@@ -22,7 +22,7 @@ namespace SRW_Z2_SAISEI
         {
             if (!string.IsNullOrEmpty(tb.Text))
             {
-                string str = tb.Text.ToString();
+                string str = tb.Text;
                 string p_num = "^[0-9]+$";
                 if (!System.Text.RegularExpressions.Regex.IsMatch(str, p_num))        //输入的文本非数值
                 {
@@ -244,11 +244,11 @@ namespace SRW_Z2_SAISEI
                     rblist.Add((RadioButton)c);
             }
             // Names need an eleven-character prefix; for example, "radioButton5" gives 5.
-            var rbcsso_linq = from RadioButton in rblist
+            var rblist_linq = from RadioButton in rblist
                               orderby Convert.ToByte(RadioButton.Name.Substring(11,
                                                         RadioButton.Name.Length - 11), 10)
                               select RadioButton;
-            rbarray = (rbcsso_linq.ToArray());
+            rbarray = (rblist_linq.ToArray());
             return (rbarray);
         }
         /// <summary> 
@@ -284,7 +284,7 @@ namespace SRW_Z2_SAISEI
             }
             // Element i comes from checkbox i, the same index ByteToCS reads, and the same array
             // length is passed.
-            return ((byte)uselib.bintobyte(tmparray, (byte)cbarray.Length));
+            return (uselib.bintobyte(tmparray, (byte)cbarray.Length));
         }
 
         public ComboBox[] AddCombobox(Control container, ComboBox[] comboboxarray)
