@@ -176,41 +176,41 @@ namespace SRW_Z2_SAISEI
 		{
 			LibForm uselibform = new LibForm();
 			int index = listBoxUnit.SelectedIndex;
-			unit.机体代码 = uselibform.CheckTextbox(textBoxUnit[0], (ushort)65535, (ushort)0);
-			unit.HP = uselibform.CheckTextbox(textBoxUnit[1], 4294967295, 0);
-			unit.EN = uselibform.CheckTextbox(textBoxUnit[2], (ushort)65535, (ushort)0);
-			unit.照准值 = uselibform.CheckTextbox(textBoxUnit[3], (ushort)65535, (ushort)0);
-			unit.运动性 = uselibform.CheckTextbox(textBoxUnit[4], (ushort)65535, (ushort)0);
-			unit.装甲 = uselibform.CheckTextbox(textBoxUnit[5], (ushort)65535, (ushort)0);
-			unit.move = uselibform.CheckTextbox(textBoxUnit[6], (byte)255, (byte)0);
-			unit.size = uselibform.CheckTextbox(textBoxUnit[7], (byte)255, (byte)0);
-			unit.修理费 = uselibform.CheckTextbox(textBoxUnit[8], (ushort)65535, (ushort)0);
-			unit.击破费 = uselibform.CheckTextbox(textBoxUnit[9], (ushort)65535, (ushort)0);
-			unit.EXP = uselibform.CheckTextbox(textBoxUnit[10], (ushort)65535, (ushort)0);
-			unit.PP = uselibform.CheckTextbox(textBoxUnit[11], (ushort)65535, (ushort)0);
+			unit.机体代码 = uselibform.CheckTextbox(textBoxUnit[0], ushort.MaxValue, 0);
+			unit.HP = uselibform.CheckTextbox(textBoxUnit[1], uint.MaxValue, 0);
+			unit.EN = uselibform.CheckTextbox(textBoxUnit[2], ushort.MaxValue, 0);
+			unit.照准值 = uselibform.CheckTextbox(textBoxUnit[3], ushort.MaxValue, 0);
+			unit.运动性 = uselibform.CheckTextbox(textBoxUnit[4], ushort.MaxValue, 0);
+			unit.装甲 = uselibform.CheckTextbox(textBoxUnit[5], ushort.MaxValue, 0);
+			unit.move = uselibform.CheckTextbox(textBoxUnit[6], byte.MaxValue, 0);
+			unit.size = uselibform.CheckTextbox(textBoxUnit[7], byte.MaxValue, 0);
+			unit.修理费 = uselibform.CheckTextbox(textBoxUnit[8], ushort.MaxValue, 0);
+			unit.击破费 = uselibform.CheckTextbox(textBoxUnit[9], ushort.MaxValue, 0);
+			unit.EXP = uselibform.CheckTextbox(textBoxUnit[10], ushort.MaxValue, 0);
+			unit.PP = uselibform.CheckTextbox(textBoxUnit[11], ushort.MaxValue, 0);
 			unit.改造幅度 = unit.encodegzfd(new ushort[] {
-				uselibform.CheckTextbox(textBoxUnit[12], (ushort)511, (ushort)0),
-				uselibform.CheckTextbox(textBoxUnit[13], (ushort)31, (ushort)0),
-				uselibform.CheckTextbox(textBoxUnit[14], (ushort)255, (ushort)0),
-				uselibform.CheckTextbox(textBoxUnit[15], (ushort)15, (ushort)0),
-				uselibform.CheckTextbox(textBoxUnit[16], (ushort)15, (ushort)0) });
-			unit.强化芯片数 = uselibform.CheckTextbox(textBoxUnit[17], (byte)255, (byte)0);
-			unit.移动类型 = uselibform.CheckTextbox(textBoxUnit[18], (byte)255, (byte)0);
-			unit.地型适应1 = uselibform.CheckTextbox(textBoxUnit[19], (byte)255, (byte)0);
-			unit.地型适应2 = uselibform.CheckTextbox(textBoxUnit[20], (byte)255, (byte)0);
-			unit.地型适应3 = uselibform.CheckTextbox(textBoxUnit[21], (byte)255, (byte)0);
-			unit.地型适应4 = uselibform.CheckTextbox(textBoxUnit[22], (byte)255, (byte)0);
-			unit.机体技能1 = uselibform.CheckTextbox(textBoxUnit[23], (byte)255, (byte)0);
-			unit.机体技能2 = uselibform.CheckTextbox(textBoxUnit[24], (byte)255, (byte)0);
-			unit.机体技能3 = uselibform.CheckTextbox(textBoxUnit[25], (byte)255, (byte)0);
-			unit.机体技能4 = uselibform.CheckTextbox(textBoxUnit[26], (byte)255, (byte)0);
-			unit.机体技能5 = uselibform.CheckTextbox(textBoxUnit[27], (byte)255, (byte)0);
-			unit.机体技能6 = uselibform.CheckTextbox(textBoxUnit[28], (byte)255, (byte)0);
-			unit.机体技能7 = uselibform.CheckTextbox(textBoxUnit[29], (byte)255, (byte)0);
-			unit.敌我判定 = uselibform.CheckTextbox(textBoxUnit[30], (byte)255, (byte)0);
-			unit.机体图像方向 = uselibform.CheckTextbox(textBoxUnit[31], (byte)255, (byte)0);
-			unit.改满奖励 = uselibform.CheckTextbox(textBoxUnit[32], (ushort)65535, (ushort)0);
-			unit.武器数量 = uselibform.CheckTextbox(textBoxUnit[33], (byte)255, (byte)0);
+				uselibform.CheckTextbox(textBoxUnit[12], (ushort)511, 0),
+				uselibform.CheckTextbox(textBoxUnit[13], (ushort)31, 0),
+				uselibform.CheckTextbox(textBoxUnit[14], (ushort)255, 0),
+				uselibform.CheckTextbox(textBoxUnit[15], (ushort)15, 0),
+				uselibform.CheckTextbox(textBoxUnit[16], (ushort)15, 0) });
+			unit.强化芯片数 = uselibform.CheckTextbox(textBoxUnit[17], byte.MaxValue, 0);
+			unit.移动类型 = uselibform.CheckTextbox(textBoxUnit[18], byte.MaxValue, 0);
+			unit.地型适应1 = uselibform.CheckTextbox(textBoxUnit[19], byte.MaxValue, 0);
+			unit.地型适应2 = uselibform.CheckTextbox(textBoxUnit[20], byte.MaxValue, 0);
+			unit.地型适应3 = uselibform.CheckTextbox(textBoxUnit[21], byte.MaxValue, 0);
+			unit.地型适应4 = uselibform.CheckTextbox(textBoxUnit[22], byte.MaxValue, 0);
+			unit.机体技能1 = uselibform.CheckTextbox(textBoxUnit[23], byte.MaxValue, 0);
+			unit.机体技能2 = uselibform.CheckTextbox(textBoxUnit[24], byte.MaxValue, 0);
+			unit.机体技能3 = uselibform.CheckTextbox(textBoxUnit[25], byte.MaxValue, 0);
+			unit.机体技能4 = uselibform.CheckTextbox(textBoxUnit[26], byte.MaxValue, 0);
+			unit.机体技能5 = uselibform.CheckTextbox(textBoxUnit[27], byte.MaxValue, 0);
+			unit.机体技能6 = uselibform.CheckTextbox(textBoxUnit[28], byte.MaxValue, 0);
+			unit.机体技能7 = uselibform.CheckTextbox(textBoxUnit[29], byte.MaxValue, 0);
+			unit.敌我判定 = uselibform.CheckTextbox(textBoxUnit[30], byte.MaxValue, 0);
+			unit.机体图像方向 = uselibform.CheckTextbox(textBoxUnit[31], byte.MaxValue, 0);
+			unit.改满奖励 = uselibform.CheckTextbox(textBoxUnit[32], ushort.MaxValue, 0);
+			unit.武器数量 = uselibform.CheckTextbox(textBoxUnit[33], byte.MaxValue, 0);
 			unit.机体名称 = textBoxUnitName.Text;
 			unit.机体图像 = textBoxUnitImage.Text;
 			unit.SaveUnit(index);
@@ -311,11 +311,11 @@ namespace SRW_Z2_SAISEI
 		{
 			LibForm uselibform = new LibForm();
 			int index = listBoxField.SelectedIndex;
-			field.防御伤害值 = uselibform.CheckTextbox(textBoxField[0], (ushort)65535, (ushort)0);
-			field.消费EN = uselibform.CheckTextbox(textBoxField[1], (byte)255, (byte)0);
-			field.需要气力 = uselibform.CheckTextbox(textBoxField[2], (byte)255, (byte)0);
-			field.防御类型 = uselibform.CheckTextbox(textBoxField[3], (byte)255, (byte)0);
-			field.适用范围 = uselibform.CheckTextbox(textBoxField[4], (byte)255, (byte)0);
+			field.防御伤害值 = uselibform.CheckTextbox(textBoxField[0], ushort.MaxValue, 0);
+			field.消费EN = uselibform.CheckTextbox(textBoxField[1], byte.MaxValue, 0);
+			field.需要气力 = uselibform.CheckTextbox(textBoxField[2], byte.MaxValue, 0);
+			field.防御类型 = uselibform.CheckTextbox(textBoxField[3], byte.MaxValue, 0);
+			field.适用范围 = uselibform.CheckTextbox(textBoxField[4], byte.MaxValue, 0);
 			field.护罩名称 = textBoxFieldName.Text;
 			field.护罩说明 = textBoxFieldInfo.Text;
 			field.SaveField((byte)index);
@@ -337,13 +337,13 @@ namespace SRW_Z2_SAISEI
 		void buttonSaveSystem_Click(object sender, EventArgs e)
 		{
 			LibForm uselibform = new LibForm();
-			gamesystem.普通状态气力最大值 = uselibform.CheckTextbox(textBoxSystem[0], (ushort)65535, (ushort)0);
-			gamesystem.气力限界突破最大值 = uselibform.CheckTextbox(textBoxSystem[1], (ushort)65535, (ushort)0);
-			gamesystem.程序判定气力最大值1 = uselibform.CheckTextbox(textBoxSystem[2], (ushort)65535, (ushort)0);
-			gamesystem.程序判定气力最大值2 = uselibform.CheckTextbox(textBoxSystem[3], (ushort)65535, (ushort)0);
-			gamesystem.サブオーダートレーニング獲得PP = uselibform.CheckTextbox(textBoxSystem[4], (ushort)65535, (ushort)0);
-			gamesystem.サブオーダーシミュレーター獲得経験値 = uselibform.CheckTextbox(textBoxSystem[5], (ushort)65535, (ushort)0);
-			gamesystem.サブオーダー撃破数 = uselibform.CheckTextbox(textBoxSystem[6], (ushort)65535, (ushort)0);
+			gamesystem.普通状态气力最大值 = uselibform.CheckTextbox(textBoxSystem[0], ushort.MaxValue, 0);
+			gamesystem.气力限界突破最大值 = uselibform.CheckTextbox(textBoxSystem[1], ushort.MaxValue, 0);
+			gamesystem.程序判定气力最大值1 = uselibform.CheckTextbox(textBoxSystem[2], ushort.MaxValue, 0);
+			gamesystem.程序判定气力最大值2 = uselibform.CheckTextbox(textBoxSystem[3], ushort.MaxValue, 0);
+			gamesystem.サブオーダートレーニング獲得PP = uselibform.CheckTextbox(textBoxSystem[4], ushort.MaxValue, 0);
+			gamesystem.サブオーダーシミュレーター獲得経験値 = uselibform.CheckTextbox(textBoxSystem[5], ushort.MaxValue, 0);
+			gamesystem.サブオーダー撃破数 = uselibform.CheckTextbox(textBoxSystem[6], ushort.MaxValue, 0);
 			gamesystem.SaveSystem();
 		}
 		
@@ -360,7 +360,7 @@ namespace SRW_Z2_SAISEI
 		{
 			LibForm uselibform = new LibForm();
 			for (int i = 0; i < spup.SP上升量.Length; i++)
-				spup.SP上升量[i] = uselibform.CheckTextbox(textBoxSPUP[i], (byte)255, (byte)0);
+				spup.SP上升量[i] = uselibform.CheckTextbox(textBoxSPUP[i], byte.MaxValue, 0);
 			spup.SaveSPUP();
 		}
 		
@@ -381,21 +381,21 @@ namespace SRW_Z2_SAISEI
 		void buttonSaveGaizao_Click(object sender, EventArgs e)
 		{
 			LibForm uselibform = new LibForm();
-			gaizao.HP改造费用 = uselibform.CheckTextbox(textBoxGaizao[0], 4294967295, 0);
-			gaizao.EN改造费用 = uselibform.CheckTextbox(textBoxGaizao[1], 4294967295, 0);
-			gaizao.照准值改造费用 = uselibform.CheckTextbox(textBoxGaizao[2], 4294967295, 0);
-			gaizao.运动性改造费用 = uselibform.CheckTextbox(textBoxGaizao[3], 4294967295, 0);
-			gaizao.装甲改造费用 = uselibform.CheckTextbox(textBoxGaizao[4], 4294967295, 0);
-			gaizao.类型1改造费用 = uselibform.CheckTextbox(textBoxGaizao[5], 4294967295, 0);
-			gaizao.类型2改造费用 = uselibform.CheckTextbox(textBoxGaizao[6], 4294967295, 0);
-			gaizao.类型3改造费用 = uselibform.CheckTextbox(textBoxGaizao[7], 4294967295, 0);
-			gaizao.类型4改造费用 = uselibform.CheckTextbox(textBoxGaizao[8], 4294967295, 0);
-			gaizao.类型5改造费用 = uselibform.CheckTextbox(textBoxGaizao[9], 4294967295, 0);
-			gaizao.类型1改造幅度 = uselibform.CheckTextbox(textBoxGaizao[10], 4294967295, 0);
-			gaizao.类型2改造幅度 = uselibform.CheckTextbox(textBoxGaizao[11], 4294967295, 0);
-			gaizao.类型3改造幅度 = uselibform.CheckTextbox(textBoxGaizao[12], 4294967295, 0);
-			gaizao.类型4改造幅度 = uselibform.CheckTextbox(textBoxGaizao[13], 4294967295, 0);
-			gaizao.类型5改造幅度 = uselibform.CheckTextbox(textBoxGaizao[14], 4294967295, 0);
+			gaizao.HP改造费用 = uselibform.CheckTextbox(textBoxGaizao[0], uint.MaxValue, 0);
+			gaizao.EN改造费用 = uselibform.CheckTextbox(textBoxGaizao[1], uint.MaxValue, 0);
+			gaizao.照准值改造费用 = uselibform.CheckTextbox(textBoxGaizao[2], uint.MaxValue, 0);
+			gaizao.运动性改造费用 = uselibform.CheckTextbox(textBoxGaizao[3], uint.MaxValue, 0);
+			gaizao.装甲改造费用 = uselibform.CheckTextbox(textBoxGaizao[4], uint.MaxValue, 0);
+			gaizao.类型1改造费用 = uselibform.CheckTextbox(textBoxGaizao[5], uint.MaxValue, 0);
+			gaizao.类型2改造费用 = uselibform.CheckTextbox(textBoxGaizao[6], uint.MaxValue, 0);
+			gaizao.类型3改造费用 = uselibform.CheckTextbox(textBoxGaizao[7], uint.MaxValue, 0);
+			gaizao.类型4改造费用 = uselibform.CheckTextbox(textBoxGaizao[8], uint.MaxValue, 0);
+			gaizao.类型5改造费用 = uselibform.CheckTextbox(textBoxGaizao[9], uint.MaxValue, 0);
+			gaizao.类型1改造幅度 = uselibform.CheckTextbox(textBoxGaizao[10], uint.MaxValue, 0);
+			gaizao.类型2改造幅度 = uselibform.CheckTextbox(textBoxGaizao[11], uint.MaxValue, 0);
+			gaizao.类型3改造幅度 = uselibform.CheckTextbox(textBoxGaizao[12], uint.MaxValue, 0);
+			gaizao.类型4改造幅度 = uselibform.CheckTextbox(textBoxGaizao[13], uint.MaxValue, 0);
+			gaizao.类型5改造幅度 = uselibform.CheckTextbox(textBoxGaizao[14], uint.MaxValue, 0);
 			gaizao.SaveGaizao(listBoxGaizao.SelectedIndex);
 		}
 		
@@ -461,26 +461,26 @@ namespace SRW_Z2_SAISEI
 			{
 				case typeibyte.ニュータイプ:
 					for (int i = 0; i < 27; i++)
-						pskill.ニュータイプ补正值[i] = uselibform.CheckTextbox(textBoxPSkill[i / 3, i % 3], (byte)255, (byte)0);
+						pskill.ニュータイプ补正值[i] = uselibform.CheckTextbox(textBoxPSkill[i / 3, i % 3], byte.MaxValue, 0);
 					break;
 				case typeibyte.超能力:
 					for (int i = 0; i < 18; i++)
-						pskill.超能力补正值[i] = uselibform.CheckTextbox(textBoxPSkill[i / 2, i % 2], (byte)255, (byte)0);
+						pskill.超能力补正值[i] = uselibform.CheckTextbox(textBoxPSkill[i / 2, i % 2], byte.MaxValue, 0);
 					break;
 				case typeibyte.オーバーセンス:
 					for (int i = 0; i < 9; i++)
 					{
-						pskill.オーバーセンス补正值1[i] = uselibform.CheckTextbox(textBoxPSkill[i, 0], (byte)255, (byte)0);
-						pskill.オーバーセンス补正值2[i] = uselibform.CheckTextbox(textBoxPSkill[i, 1], (byte)255, (byte)0);
-						pskill.オーバーセンス补正值3[i] = uselibform.CheckTextbox(textBoxPSkill[i, 2], (ushort)65535, (ushort)0);
+						pskill.オーバーセンス补正值1[i] = uselibform.CheckTextbox(textBoxPSkill[i, 0], byte.MaxValue, 0);
+						pskill.オーバーセンス补正值2[i] = uselibform.CheckTextbox(textBoxPSkill[i, 1], byte.MaxValue, 0);
+						pskill.オーバーセンス补正值3[i] = uselibform.CheckTextbox(textBoxPSkill[i, 2], ushort.MaxValue, 0);
 					}
 					break;
 				case typeibyte.螺旋力:
 					for (int i = 0; i < 9; i++)
 					{
-						pskill.螺旋力补正值1[i] = uselibform.CheckTextbox(textBoxPSkill[i, 0], (byte)255, (byte)0);
-						pskill.螺旋力补正值2[i] = uselibform.CheckTextbox(textBoxPSkill[i, 1], (byte)255, (byte)0);
-						pskill.螺旋力补正值3[i] = uselibform.CheckTextbox(textBoxPSkill[i, 2], (byte)255, (byte)0);
+						pskill.螺旋力补正值1[i] = uselibform.CheckTextbox(textBoxPSkill[i, 0], byte.MaxValue, 0);
+						pskill.螺旋力补正值2[i] = uselibform.CheckTextbox(textBoxPSkill[i, 1], byte.MaxValue, 0);
+						pskill.螺旋力补正值3[i] = uselibform.CheckTextbox(textBoxPSkill[i, 2], byte.MaxValue, 0);
 					}
 					break;
 			}
@@ -507,16 +507,16 @@ namespace SRW_Z2_SAISEI
 		{
 			LibForm uselibform = new LibForm();
 			int index = listBoxSkill.SelectedIndex;
-			skill.养成类型 = uselibform.CheckTextbox(textBoxSkill[0], (ushort)65535, (ushort)0);
-			skill.消耗PP1 = uselibform.CheckTextbox(textBoxSkill[1], (ushort)65535, (ushort)0);
-			skill.消耗PP2 = uselibform.CheckTextbox(textBoxSkill[2], (ushort)65535, (ushort)0);
-			skill.消耗PP3 = uselibform.CheckTextbox(textBoxSkill[3], (ushort)65535, (ushort)0);
-			skill.消耗PP4 = uselibform.CheckTextbox(textBoxSkill[4], (ushort)65535, (ushort)0);
-			skill.消耗PP5 = uselibform.CheckTextbox(textBoxSkill[5], (ushort)65535, (ushort)0);
-			skill.消耗PP6 = uselibform.CheckTextbox(textBoxSkill[6], (ushort)65535, (ushort)0);
-			skill.消耗PP7 = uselibform.CheckTextbox(textBoxSkill[7], (ushort)65535, (ushort)0);
-			skill.消耗PP8 = uselibform.CheckTextbox(textBoxSkill[8], (ushort)65535, (ushort)0);
-			skill.消耗PP9 = uselibform.CheckTextbox(textBoxSkill[9], (ushort)65535, (ushort)0);
+			skill.养成类型 = uselibform.CheckTextbox(textBoxSkill[0], ushort.MaxValue, 0);
+			skill.消耗PP1 = uselibform.CheckTextbox(textBoxSkill[1], ushort.MaxValue, 0);
+			skill.消耗PP2 = uselibform.CheckTextbox(textBoxSkill[2], ushort.MaxValue, 0);
+			skill.消耗PP3 = uselibform.CheckTextbox(textBoxSkill[3], ushort.MaxValue, 0);
+			skill.消耗PP4 = uselibform.CheckTextbox(textBoxSkill[4], ushort.MaxValue, 0);
+			skill.消耗PP5 = uselibform.CheckTextbox(textBoxSkill[5], ushort.MaxValue, 0);
+			skill.消耗PP6 = uselibform.CheckTextbox(textBoxSkill[6], ushort.MaxValue, 0);
+			skill.消耗PP7 = uselibform.CheckTextbox(textBoxSkill[7], ushort.MaxValue, 0);
+			skill.消耗PP8 = uselibform.CheckTextbox(textBoxSkill[8], ushort.MaxValue, 0);
+			skill.消耗PP9 = uselibform.CheckTextbox(textBoxSkill[9], ushort.MaxValue, 0);
 			skill.技能名称 = textBoxSkillName.Text;
 			skill.技能说明1 = textBoxSkillInfo1.Text;
 			skill.技能说明2 = textBoxSkillInfo2.Text;
