@@ -26,7 +26,7 @@ namespace SRW_Z2_SAISEI
 			frm1.SendAce = ace2;
 		}
 		
-		private byte ace2 = new byte();
+		private byte ace2;
 		void Form3_Load(object sender, EventArgs e)
 		{
 			loadform1ace();
